@@ -49,7 +49,7 @@ public class mainmenu : MonoBehaviour {
 	
 	
 	public GUISkin skin;
-	int oneI;
+	int iconGrowth;
 	bool showPlay = false;
 	bool showSound = false;
 	bool showMore = false;
@@ -220,26 +220,26 @@ public class mainmenu : MonoBehaviour {
 			
 			GUI.DrawTexture(new Rect(Screen.width*0.01f,Screen.height*0.01f,Screen.width*0.6f,(Screen.width*0.6f)*204/790), title);
 			
-			// Intro sequence in which each icon grows during its own 0.3 s window. oneI rises by
-			// four per draw and is never reset, so the growth carries over from icon to icon.
+			// Intro sequence in which each icon grows during its own 0.3 s window. iconGrowth rises
+			// by four per draw and is never reset, so the growth carries over from icon to icon.
 			// Integer halving keeps each icon roughly centred.
 			if (Time.timeSinceLevelLoad > 1.7 && Time.timeSinceLevelLoad < 2) {
-				GUI.DrawTexture(new Rect(Screen.width*0.010f - oneI++/2 , Screen.height*0.700f - oneI++/2 , Screen.width*0.100f + oneI++ ,Screen.height*0.100f + oneI++), soundTexture);
+				GUI.DrawTexture(new Rect(Screen.width*0.010f - iconGrowth++/2 , Screen.height*0.700f - iconGrowth++/2 , Screen.width*0.100f + iconGrowth++ ,Screen.height*0.100f + iconGrowth++), soundTexture);
 			}
 			if (Time.timeSinceLevelLoad > 2f && Time.timeSinceLevelLoad < 2.3) {
 				
 				// Each button's flag is raised in the window after its icon's, so the button
 				// becomes clickable once its icon stops growing.
 				showSound = true;
-				GUI.DrawTexture(new Rect(Screen.width*0.260f - oneI++/2 , Screen.height*0.700f - oneI++/2 , Screen.width*0.100f + oneI++ ,Screen.height*0.100f + oneI++), moreTexture);
+				GUI.DrawTexture(new Rect(Screen.width*0.260f - iconGrowth++/2 , Screen.height*0.700f - iconGrowth++/2 , Screen.width*0.100f + iconGrowth++ ,Screen.height*0.100f + iconGrowth++), moreTexture);
 			}
 			if (Time.timeSinceLevelLoad > 2.3 && Time.timeSinceLevelLoad < 2.6) {
 				showMore = true;
-				GUI.DrawTexture(new Rect(Screen.width*0.510f - oneI++/2 , Screen.height*0.700f - oneI++/2 , Screen.width*0.100f + oneI++ ,Screen.height*0.100f + oneI++), shareTexture);
+				GUI.DrawTexture(new Rect(Screen.width*0.510f - iconGrowth++/2 , Screen.height*0.700f - iconGrowth++/2 , Screen.width*0.100f + iconGrowth++ ,Screen.height*0.100f + iconGrowth++), shareTexture);
 			}
 			if (Time.timeSinceLevelLoad > 2.6 && Time.timeSinceLevelLoad < 2.9) {
 				showShare = true;
-				GUI.DrawTexture(new Rect(Screen.width*0.760f - oneI++/2 , Screen.height*0.700f - oneI++/2 , Screen.width*0.100f + oneI++ ,Screen.height*0.100f + oneI++), playTexture);
+				GUI.DrawTexture(new Rect(Screen.width*0.760f - iconGrowth++/2 , Screen.height*0.700f - iconGrowth++/2 , Screen.width*0.100f + iconGrowth++ ,Screen.height*0.100f + iconGrowth++), playTexture);
 			}
 			
 			if (Time.timeSinceLevelLoad > 2.9 && Time.timeSinceLevelLoad < 3.2) {

@@ -19,7 +19,7 @@ public class mainmenu : MonoBehaviour {
 	public Texture Bg;
 	public Texture helpBg;
 	public Texture quit;
-	bool istry=true;
+	bool playEnabled=true;
 	private Rect smallyesRect;
 	private Rect bigyesRect;
 	
@@ -92,7 +92,7 @@ public class mainmenu : MonoBehaviour {
 		Time.timeScale = 1.0f;
 		loadLevel = Application.loadedLevel;
 		
-		istry = true;
+		playEnabled = true;
 		
 		isMainMenu = true;
 		isQuit = false;
@@ -247,8 +247,8 @@ public class mainmenu : MonoBehaviour {
 			}
 			
 			
-			// reset1 can clear istry for 0.5 s, and Play is disabled during that time.
-			if (istry && showPlay) {
+			// reset1 can clear playEnabled for 0.5 s, and Play is disabled during that time.
+			if (playEnabled && showPlay) {
 				if(GUI.Button (new Rect(playRect), "", skin.customStyles[0]))
 				{
 					// Ads are hidden before the loading screen covers the menu.
@@ -335,7 +335,7 @@ public class mainmenu : MonoBehaviour {
 	}
 	
 	void reset() {
-		istry = true;
+		playEnabled = true;
 		myTimer = 2f;
 	}
 	
@@ -343,7 +343,7 @@ public class mainmenu : MonoBehaviour {
 	/// reset is called through Invoke by name, so renaming it breaks this silently.
 	/// </summary>
 	void reset1() {
-		istry = false;
+		playEnabled = false;
 		Invoke ("reset", 0.5f);
 	}
 	

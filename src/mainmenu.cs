@@ -249,7 +249,7 @@ public class mainmenu : MonoBehaviour {
 			
 			// reset1 can clear playEnabled for 0.5 s, and Play is disabled during that time.
 			if (playEnabled && showPlay) {
-				if(GUI.Button (new Rect(playRect), "", skin.customStyles[0]))
+				if(GUI.Button (playRect, "", skin.customStyles[0]))
 				{
 					// Ads are hidden before the loading screen covers the menu.
 					showTex=true;
@@ -298,7 +298,7 @@ public class mainmenu : MonoBehaviour {
 				PlayerPrefs.Save();
 			}
 			if (showMore == true) {
-				if(GUI.Button (new Rect(MoreRect), "", skin.customStyles[9]))
+				if(GUI.Button (MoreRect, "", skin.customStyles[9]))
 				{
 					Application.OpenURL("https://play.google.com/store/apps/developer?id=Example+Studio");
 				}
@@ -307,7 +307,7 @@ public class mainmenu : MonoBehaviour {
 			
 			if(showShare == true)
 			{
-				if(GUI.Button (new Rect(ShareRect), "", skin.customStyles[8]))
+				if(GUI.Button (ShareRect, "", skin.customStyles[8]))
 				{
 					SocialNetworks.ShareURL("Mountain Jeep Tour:","https://play.google.com/store/apps/details?id=com.example.mountain.jeep.adventure");
 				}

@@ -42,10 +42,6 @@ namespace UnityEngine
 			this.height = height;
 		}
 
-		public Rect(Rect source) : this(source.x, source.y, source.width, source.height)
-		{
-		}
-
 		public Vector2 center
 		{
 			get { return new Vector2(x + width / 2, y + height / 2); }

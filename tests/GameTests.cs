@@ -52,7 +52,7 @@ public class GameTests
 		Assert.True(Drawn("texture title") && Drawn("button dualOn") && Drawn("button gyroOn"));
 		Program.Run("wait 1.7");
 		// The sound button's place, tapped before it is live.
-		Engine.Frame(1f / 30, new Vector2(140, 528), true, false);
+		Engine.Frame(Program.Step, new Vector2(140, 528), true, false);
 		Assert.Equal("True", PlayerPrefs.GetString("SoundOn"));
 		string[] icons = { "soundTexture", "moreTexture", "shareTexture", "playTexture" };
 		string[] buttons = { "soundOn", "more", "share", "play" };
@@ -146,10 +146,10 @@ public class GameTests
 	{
 		Program.Run("wait 3");
 		Rect small = RectOf("button more");
-		Engine.Frame(1f / 30, small.center, false, false);
+		Engine.Frame(Program.Step, small.center, false, false);
 		Rect big = RectOf("button more");
 		Assert.True(big.width > small.width);
-		Engine.Frame(1f / 30, new Vector2(big.x + 1, big.y + 1), false, false);
+		Engine.Frame(Program.Step, new Vector2(big.x + 1, big.y + 1), false, false);
 		Assert.Equal(small, RectOf("button more"));
 	}
 

@@ -7,7 +7,7 @@ using UnityEngine;
 
 public static class Program
 {
-	const float Step = 1f / 30;
+	public const float Step = 1f / 30;
 	static Vector2 pointer;
 	public static Camera reflectionCamera;
 
